@@ -1,0 +1,31 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Aim : MonoBehaviour
+{
+
+	public GameObject aim;
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		var reference = true;
+		// The crosshair follows the shared Weapon.aim flag every frame.
+		if (Weapon.aim == reference)
+		{
+			aim.SetActive(true);
+		}
+		else
+		{
+			aim.SetActive(false);
+		}
+	}
+
+	public void Main()
+	{
+	}
+
+}

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+/// <summary>
+/// This class has no behaviour of its own.
+/// </summary>
+[System.Serializable]
+public class Button_Turbo : MonoBehaviour
+{
+
+	public Button_Turbo()
+	{
+	}
+
+	public void Main()
+	{
+	}
+
+}

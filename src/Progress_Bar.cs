@@ -1,0 +1,38 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Progress_Bar : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		if (Controller.can_play == flag)
+		{
+			// While play is on, the bar slides down at 300 units per second and stops at y = 348.
+			// An overshoot is clamped back to 348.
+			if (!(transform.localPosition.y <= 348))
+			{
+				float x = transform.localPosition.y - 300 * Time.deltaTime;
+				Vector3 vector = transform.localPosition;
+				vector.y = x;
+				transform.localPosition = vector;
+			}
+			if (!(transform.localPosition.y >= 348))
+			{
+				int x2 = 348;
+				Vector3 vector2 = transform.localPosition;
+				vector2.y = x2;
+				transform.localPosition = vector2;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}
