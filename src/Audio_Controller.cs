@@ -5,6 +5,7 @@ public class Audio_Controller : MonoBehaviour {
     public AudioClip    click;
     public AudioClip    money;
     public AudioClip    cant;
+    public AudioClip    paint;
 	
     /// <summary>
     /// Kept across scene loads. Each sound method needs an AudioSource on this same object.
@@ -25,5 +26,9 @@ public class Audio_Controller : MonoBehaviour {
     
     public virtual void Audio_Cant() {
         GetComponent<AudioSource>().PlayOneShot(cant);
+    }
+    
+    public virtual void Audio_Paint() {
+        GetComponent<AudioSource>().PlayOneShot(paint);
     }
 }

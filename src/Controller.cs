@@ -38,5 +38,8 @@ public class Controller : MonoBehaviour {
 		level = PlayerPrefs.GetInt("level");
 		
 		if (level == 0)	level = 1;
+		
+		// Nothing saved keeps the starting 300000.
+		Money_Controller.money = PlayerPrefs.GetInt("money", Money_Controller.money);
 	}
 }

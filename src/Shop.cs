@@ -129,9 +129,8 @@ public class Shop : MonoBehaviour
 	
 	public void Close()
 	{
-	// Leaving on a locked character resets the static selection to 1; the saved "player_object"
-	// key keeps the locked index.
-	if (locked == true) { player_object = 1; }
+	// Leaving on a locked character falls back to character 1, saved so the level shows it too.
+	if (locked == true) { player_object = 1; PlayerPrefs.SetInt("player_object", player_object); }
 	
 	GameObject.Find("Audio_Controller").SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 	GameObject.Find("Ads").SendMessage("Show", SendMessageOptions.DontRequireReceiver);

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts from a fresh engine, fresh script statics and an empty save file, with the
+/// start program's scenes registered.
+/// </summary>
+public abstract class Game_Test
+{
+	// The scripts' statics as the game starts, taken before the first test runs.
+	static readonly (FieldInfo field, object value)[] Initial = typeof(Controller).Assembly.GetTypes()
+		.Where(t => { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle); return true; })
+		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+		.Where(f => !f.IsLiteral && !f.IsInitOnly)
+		.Select(f => (f, f.GetValue(null))).ToArray();
+
+	protected Game_Test()
+	{
+		Host.Reset();
+		foreach (var (field, value) in Initial) field.SetValue(null, value);
+		PlayerPrefs.path = Path.Combine(Path.GetTempPath(), "game_tests_prefs.txt");
+		File.Delete(PlayerPrefs.path);
+		Scene_Builder.Register();
+	}
+
+	protected static void Run(params string[] lines)
+	{
+		foreach (var line in lines) Command_Line.Run(line);
+	}
+
+	protected static GameObject Find(string name) => GameObject.Find(name);
+
+	protected static T Get<T>(string name) where T : class => Find(name).GetComponent<T>();
+
+	protected static string Label(string name) => Get<Text>(name).text;
+
+	/// <summary>Boots, waits for the level and presses Play.</summary>
+	protected static void Play()
+	{
+		Host.Start();
+		Run("wait 2.1", "tap Canvas_MainMenu Play");
+	}
+
+	/// <summary>Plays the level until both enemies are shot down from beyond their range.</summary>
+	protected static void Clear_Enemies()
+	{
+		Run("wait 4", "move -40 0", "tap Button_Aim Aim", "wait 21", "move 40 0", "wait 21", "tap Button_Aim Aim");
+	}
+}
