@@ -12,7 +12,7 @@ using Xunit;
 /// Each test starts from a fresh engine, fresh script statics and an empty save file, with the
 /// start program's scenes registered.
 /// </summary>
-public abstract class Game_Test
+public abstract class Game_Test : IDisposable
 {
 	// The scripts' statics as the game starts, taken before the first test runs.
 	static readonly (FieldInfo field, object value)[] Initial = typeof(Controller).Assembly.GetTypes()
@@ -30,6 +30,9 @@ public abstract class Game_Test
 		Scene_Builder.Register();
 	}
 
+	// A script's exception is logged and play goes on, as in Unity; no test may cause one.
+	public void Dispose() => Assert.DoesNotContain(Host.Printed, line => line.StartsWith("Exception"));
+
 	protected static void Run(params string[] lines)
 	{
 		foreach (var line in lines) Command_Line.Run(line);
@@ -41,11 +44,11 @@ public abstract class Game_Test
 
 	protected static string Label(string name) => Get<Text>(name).text;
 
-	/// <summary>Boots, waits for the level and presses Play.</summary>
+	/// <summary>Boots, stays on the menu 2.5 s, as a player would, and presses Play.</summary>
 	protected static void Play()
 	{
 		Host.Start();
-		Run("wait 2.1", "tap Canvas_MainMenu Play");
+		Run("wait 4.5", "tap Canvas_MainMenu Play");
 	}
 
 	/// <summary>Plays the level until both enemies are shot down from beyond their range.</summary>

@@ -29,7 +29,8 @@ public static class Command_Line
 				Host.Run(Number(words[1]));
 				break;
 			case "tap":
-				// A UI button sends its message to the active object behind it.
+				// A UI button sends its message during a frame, to the active object behind it.
+				Host.Step();
 				var button = GameObject.Find(words[1]) ?? GameObject.Find(words[1] + "(Clone)");
 				if (button == null)
 				{

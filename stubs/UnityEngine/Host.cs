@@ -229,7 +229,10 @@ namespace UnityEngine
 
 		static void Advance(Coroutine c)
 		{
-			if (!c.routine.MoveNext()) { coroutines.Remove(c); return; }
+			bool more;
+			try { more = c.routine.MoveNext(); }
+			catch (Exception e) { Log($"Exception in {c.owner.GetType().Name} coroutine: {e}"); more = false; }
+			if (!more) { coroutines.Remove(c); return; }
 			c.resumeFrame = frame + 1;
 			c.resumeAt = c.routine.Current is WaitForSeconds w ? time + w.seconds : 0;
 		}

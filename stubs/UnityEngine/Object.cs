@@ -179,7 +179,8 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e) when (e.InnerException != null)
 			{
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				// As in Unity, a script's exception is logged and the frame goes on.
+				Host.Log($"Exception in {GetType().Name}.{methodName}: {e.InnerException}");
 			}
 			return true;
 		}
