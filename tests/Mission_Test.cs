@@ -31,7 +31,7 @@ public class Mission_Test : Game_Test
 		Run("move -1.5 20");
 		Assert.False(Arrow.car_stolen);
 		Run("tap Enter_Exit_Car Enter", "hold UpArrow", "wait 5");
-		Assert.False(Find("Garage_Circle").activeSelf);
+		Assert.False(Get<Garage>("Garage").garage_circle.activeSelf);
 		Assert.False(Mission_Manager.mission_complete);
 	}
 
