@@ -36,18 +36,10 @@ public class Ads_Video : MonoBehaviour
 
 	public virtual IEnumerator Reward()
 	{
-		// Pays 5000 after a fixed one-second wait.
+		// Pays 5000 after a fixed one-second wait; the panel goes only after the third payment.
 		yield return new WaitForSeconds(1f);
 		Money_Controller.money += 5000;
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Money", SendMessageOptions.DontRequireReceiver);
-		if (can_show >= 4)
-		{
-			Destroy(gameObject.transform.parent.gameObject);
-		}
-	}
-
-	public virtual void Update()
-	{
 		if (can_show >= 4)
 		{
 			Destroy(gameObject.transform.parent.gameObject);

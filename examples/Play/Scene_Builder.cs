@@ -144,6 +144,7 @@ public static class Scene_Builder
 		var spark = Host.Prefab(Effect("Spark", 0.5f));
 		var explosion = Effect("Explosion", 3);
 		explosion.AddComponent<scaleThisTimed>().scale = 2;
+		explosion.GetComponent<ParticleScale>().particleScale = 2;
 		explosion.AddComponent<activateWithDelay>().activateThis = Hidden(Make("Smoke", explosion.transform));
 		Host.Prefab(explosion);
 		var blood = Effect("Blood", 1);
@@ -297,6 +298,7 @@ public static class Scene_Builder
 			e.money = money_drop;
 			e.sound_dead = sound_dead;
 			e.arrow_red = Make("Arrow_Red", enemy.transform, 0, 3, 0);
+			e.arrow_red.AddComponent<ObjectSpin>().DegreesY = 180;
 			e.arrow_black = Hidden(Make("Arrow_Black", enemy.transform, 0, 3, 0));
 			e.enemy_object = Make("Enemy_Object", enemy.transform);
 			e.enemy_object.AddComponent<Animator>();
@@ -341,7 +343,6 @@ public static class Scene_Builder
 
 		var garage = Sphere(Make("Garage", null, 0, 0, 70), 4, true).AddComponent<Garage>();
 		garage.garage_circle = Make("Garage_Circle", garage.transform);
-		garage.garage_circle.AddComponent<ObjectSpin>().DegreesY = 90;
 
 		// Traffic: a car whose front kills a walking player.
 		Make("Vehicles", null, 20, 0, 40).AddComponent<Vehicles>().@object = new[] { traffic };
