@@ -277,7 +277,7 @@ namespace UnityEngine
 				float miss = (to - ray.direction * along).magnitude;
 				if (miss > c.radius) continue;
 				float d = along - (float)Math.Sqrt(c.radius * c.radius - miss * miss);
-				if (d >= 0 && d < best) { best = d; hit = new RaycastHit { point = ray.origin + ray.direction * d, collider = c }; }
+				if (d >= 0 && d < best) { best = d; hit = new RaycastHit { point = ray.origin + ray.direction * d }; }
 			}
 			return best < float.MaxValue;
 		}

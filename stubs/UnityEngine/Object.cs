@@ -231,8 +231,6 @@ namespace UnityEngine
 			set => rotation = Quaternion.Euler(value);
 		}
 
-		public Vector3 forward => rotation * Vector3.forward;
-
 		public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
 
 		public void Translate(Vector3 translation, Space relativeTo = Space.Self) =>

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum KeyCode { None, Space, Escape, UpArrow, DownArrow, LeftArrow, RightArrow, Return }
+	public enum KeyCode { None, Space, Escape, UpArrow, DownArrow, LeftArrow, RightArrow }
 
 	public static class Time
 	{
@@ -36,7 +36,6 @@ namespace UnityEngine
 				case "down": return KeyCode.DownArrow;
 				case "left": return KeyCode.LeftArrow;
 				case "right": return KeyCode.RightArrow;
-				case "enter": return KeyCode.Return;
 			}
 			return Enum.TryParse(name, true, out KeyCode key) ? key : KeyCode.None;
 		}
