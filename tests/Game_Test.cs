@@ -15,11 +15,16 @@ using Xunit;
 public abstract class Game_Test : IDisposable
 {
 	// The scripts' statics as the game starts, taken before the first test runs.
-	static readonly (FieldInfo field, object value)[] Initial = typeof(Controller).Assembly.GetTypes()
-		.Where(t => { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(t.TypeHandle); return true; })
-		.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-		.Where(f => !f.IsLiteral && !f.IsInitOnly)
-		.Select(f => (f, f.GetValue(null))).ToArray();
+	static readonly (FieldInfo field, object value)[] Initial = Snapshot();
+
+	static (FieldInfo, object)[] Snapshot()
+	{
+		var types = typeof(Controller).Assembly.GetTypes();
+		foreach (var type in types) System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(type.TypeHandle);
+		return types.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+			.Where(f => !f.IsLiteral && !f.IsInitOnly)
+			.Select(f => (f, f.GetValue(null))).ToArray();
+	}
 
 	protected Game_Test()
 	{

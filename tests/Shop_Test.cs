@@ -33,7 +33,7 @@ public class Shop_Test : Game_Test
 	}
 
 	[Fact]
-	public void Browsing_stays_within_the_count()
+	public void Browsing_stays_within_the_count_and_the_last_character_can_be_bought()
 	{
 		Open_Shop();
 		Run("tap Shop Left");
@@ -42,6 +42,9 @@ public class Shop_Test : Game_Test
 		for (int i = 0; i < 6; i++) Run("tap Shop Right");
 		Assert.Equal(5, Shop.player_object);
 		Assert.Null(Find("button_right"));
+		Run("tap Shop Buy");
+		Assert.Equal(180000, PlayerPrefs.GetInt("money"));
+		Assert.Equal(1, PlayerPrefs.GetInt("player_object_05"));
 	}
 
 	[Fact]
@@ -64,5 +67,28 @@ public class Shop_Test : Game_Test
 		Assert.Equal("Level_01", Host.Scene);
 		Assert.NotNull(Find("Player_01"));
 		Assert.Null(Find("Player_03"));
+	}
+
+	[Fact]
+	public void Without_the_full_version_buy_offers_it_instead_of_spending()
+	{
+		Open_Shop();
+		Shop.fullversion = false;
+		Run("tap Shop Right", "tap Shop Buy");
+		Assert.Equal(300000, Money_Controller.money);
+		Run("tap Canvas_FullVersion Download");
+		Assert.Contains("OpenURL: market://details?id=com.example.fullversion", Host.Printed);
+		Run("tap Canvas_FullVersion Close");
+		Assert.Null(Find("Canvas_FullVersion(Clone)"));
+	}
+
+	[Fact]
+	public void An_item_unlocks_the_character_it_names()
+	{
+		Open_Shop();
+		new GameObject("Item").AddComponent<item>().cc = 3;
+		Run("wait 0.1");
+		Assert.Equal(1, PlayerPrefs.GetInt("player_object_03"));
+		Assert.Equal(0, PlayerPrefs.GetInt("player_object_04"));
 	}
 }

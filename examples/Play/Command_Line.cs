@@ -87,9 +87,14 @@ public static class Command_Line
 		foreach (var o in Host.Objects.Where(o => o.activeInHierarchy))
 		{
 			var text = o.GetComponent<Text>();
+			var gui_text = o.GetComponent<GUIText>();
 			if (text != null && text.enabled)
 			{
 				Console.WriteLine(o.name + ": " + text.text);
+			}
+			if (gui_text != null && gui_text.enabled)
+			{
+				Console.WriteLine(o.name + ": " + gui_text.text);
 			}
 		}
 		Console.WriteLine("cameras: " + string.Join(", ", Host.Objects.Where(o => o.activeInHierarchy && o.GetComponent<Camera>() != null).Select(o => o.name)));

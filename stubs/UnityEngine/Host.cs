@@ -79,7 +79,7 @@ namespace UnityEngine
 			building = true;
 			try { scenes[index].build(); }
 			finally { building = false; }
-			foreach (var o in objects.Skip(before).ToList()) if (o.activeInHierarchy) Wake(o);
+			foreach (var o in objects.Skip(before).ToList()) if (o.transform.parent == null && o.activeInHierarchy) Wake(o);
 		}
 
 		/// <summary>Loads the scene with this build index at once (the host's first scene).</summary>

@@ -140,11 +140,12 @@ namespace UnityEngine
 	{
 		internal static System.Random source = new System.Random(1);
 
-		public static float value => (float)source.NextDouble();
+		// 0 to 1, both included, as in Unity.
+		public static float value => source.Next(0, (1 << 24) + 1) / (float)(1 << 24);
 
 		public static int Range(int min, int max) => max <= min ? min : source.Next(min, max);
 
-		public static float Range(float min, float max) => min + (max - min) * (float)source.NextDouble();
+		public static float Range(float min, float max) => min + (max - min) * value;
 	}
 
 	public struct Ray
