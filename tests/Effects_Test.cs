@@ -39,14 +39,18 @@ public class Effects_Test : Game_Test
 	}
 
 	[Fact]
-	public void An_explosion_scales_its_particles_shows_smoke_after_two_seconds_and_goes_after_three()
+	public void Effects_scale_their_particles_show_smoke_after_two_seconds_fall_and_go_in_time()
 	{
 		Play();
 		var explosion = Object.Instantiate(Get<Bullet_Detector_Car>("Car_Hit_Box").explosion);
+		var blood = Object.Instantiate(Get<Bullet_Detector_Player>("Hit_Box").blood_splat);
 		Run("wait 0.1");
+		Assert.True(blood.transform.position.y > 0);
+		Run("wait 0.5");
+		Assert.True(blood.transform.position.y < 0);
 		Assert.Equal(2, explosion.GetComponent<ParticleEmitter>().maxSize);
 		Assert.False(explosion.GetComponent<activateWithDelay>().activateThis.activeSelf);
-		Run("wait 2");
+		Run("wait 1.5");
 		Assert.True(explosion.GetComponent<activateWithDelay>().activateThis.activeSelf);
 		Run("wait 1");
 		Assert.True(explosion == null);

@@ -178,11 +178,9 @@ namespace UnityEngine
 		{
 			var source = original as GameObject ?? ((Component)original).gameObject;
 			var map = new Dictionary<Object, Object>();
-			var made = new List<GameObject>();
 			GameObject Copy(GameObject o, Transform parent)
 			{
 				var c = new GameObject(o == source ? o.name + "(Clone)" : o.name) { tag = o.tag, activeFlag = o.activeFlag };
-				made.Add(c);
 				map[o] = c;
 				map[o.transform] = c.transform;
 				if (parent != null) { c.transform.parent = parent; }
@@ -199,8 +197,10 @@ namespace UnityEngine
 				foreach (var child in o.transform.children.ToList()) Copy(child.gameObject, c.transform);
 				return c;
 			}
+			// As in Unity, the clone has no parent and keeps the original's world placement.
 			var root = Copy(source, null);
-			if (source.transform.parent != null && !source.prefab) root.transform.parent = source.transform.parent;
+			root.transform.position = source.transform.position;
+			root.transform.rotation = source.transform.rotation;
 			foreach (var pair in map.Where(p => p.Key is Component && !(p.Key is Transform)))
 				foreach (var f in Fields(pair.Key.GetType()))
 				{
@@ -214,9 +214,10 @@ namespace UnityEngine
 
 		static IEnumerable<FieldInfo> Fields(Type type)
 		{
-			for (var t = type; t != typeof(Component) && t != typeof(MonoBehaviour); t = t.BaseType)
-				foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-					yield return f;
+			for (var t = type; t != typeof(Component); t = t.BaseType)
+				if (t != typeof(MonoBehaviour))
+					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+						yield return f;
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)

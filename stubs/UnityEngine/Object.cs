@@ -141,9 +141,7 @@ namespace UnityEngine
 		internal int resumeFrame;
 	}
 
-	public class YieldInstruction { }
-
-	public class WaitForSeconds : YieldInstruction
+	public class WaitForSeconds
 	{
 		internal readonly float seconds;
 
