@@ -251,8 +251,9 @@ namespace UnityEngine
 				}
 			foreach (var (a, b) in now)
 			{
-				string first = touching.Contains((a, b)) ? null : "OnTriggerEnter";
-				if (first != null) Tell(a, b, first);
+				// A script of an earlier pair may have switched one of these off this frame.
+				if (!a.gameObject.activeInHierarchy || !b.gameObject.activeInHierarchy) continue;
+				if (!touching.Contains((a, b))) Tell(a, b, "OnTriggerEnter");
 				Tell(a, b, "OnTriggerStay");
 			}
 			foreach (var (a, b) in touching.Except(now).ToList())
