@@ -32,7 +32,8 @@ namespace UnityEngine
 		/// <summary>The name of the scene loaded last.</summary>
 		public static string Scene => scenes.Count > Application.loadedLevel ? scenes[Application.loadedLevel].name : null;
 
-		public static IEnumerable<GameObject> Objects => objects.Where(o => !o.destroyed);
+		// Remove takes a destroyed object out of the list, so every object in it is live.
+		public static IEnumerable<GameObject> Objects => objects;
 
 		public static void Log(string line)
 		{
@@ -92,7 +93,7 @@ namespace UnityEngine
 			Time.deltaTime = FrameTime * Time.timeScale;
 			time += Time.deltaTime;
 			Triggers();
-			var behaviours = Live().ToList();
+			var behaviours = objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 			foreach (var b in behaviours)
 				if (!b.started && Running(b)) { b.started = true; b.Call("Start"); }
 			foreach (var b in behaviours) if (b.started && Running(b)) b.Call("Update");
@@ -115,9 +116,6 @@ namespace UnityEngine
 		public static void Hold(KeyCode key) => Input.Press(key);
 		public static void Release(KeyCode key) => Input.Lift(key);
 		public static void Click(float x, float y) => Input.Click(new Vector3(x, y, 0));
-
-		static IEnumerable<MonoBehaviour> Live() =>
-			objects.Where(o => !o.destroyed).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
 		static bool Running(MonoBehaviour b) => !b.destroyed && b.enabled && !b.gameObject.destroyed && b.gameObject.activeInHierarchy;
 
