@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Drives the car or motorbike that it sits on while Door or Door_Moto hands it control, moving
-/// the transform from the Buttons flags.
+/// the transform from the Buttons flags, and knocks down an enemy that it runs into.
 /// </summary>
 [System.Serializable]
 public class Car_Controller : MonoBehaviour
@@ -53,6 +53,15 @@ public class Car_Controller : MonoBehaviour
 		if (Buttons.turn_right)
 		{
 			transform.Rotate(0f, turn_speed * Time.deltaTime, 0f);
+		}
+	}
+
+	public virtual void OnTriggerEnter(Collider other)
+	{
+		// Only a driven vehicle knocks down a living enemy; a dead one is named Enemy(Dead).
+		if (can_control && other.name == "Enemy")
+		{
+			other.SendMessage("Car_Hit");
 		}
 	}
 

@@ -14,7 +14,6 @@ public class Boot_Test : Game_Test
 		Assert.Equal("Level_03", Host.Scene);
 		foreach (var kept in new[] { "Controller", "Audio_Controller", "Ads", "HeyZap", "ChartBoost_Load" })
 			Assert.NotNull(Find(kept));
-		Assert.Null(Find("Sound_Controller"));
 	}
 
 	[Fact]

@@ -39,6 +39,26 @@ public class Driving_Test : Game_Test
 	}
 
 	[Fact]
+	public void A_driven_car_knocks_an_enemy_down_for_4_seconds_but_a_parked_car_or_a_walker_does_not()
+	{
+		Play();
+		var enemy = Get<Enemy>("Enemy");
+		enemy.transform.position = new Vector3(0, 0, 22);
+		Run("move 1 22", "wait 0.2");
+		Assert.False(enemy.car_hit);
+		enemy.transform.position = new Vector3(0, 0, 40);
+		Run("move -1.5 20", "tap Enter_Exit_Car Enter", "hold UpArrow", "wait 1.5");
+		Assert.True(enemy.car_hit);
+		Run("wait 2", "release UpArrow");
+		var z = enemy.transform.position.z;
+		Run("wait 1.8");
+		Assert.Equal(z, enemy.transform.position.z);
+		Run("wait 1");
+		Assert.False(enemy.car_hit);
+		Assert.True(enemy.transform.position.z > z);
+	}
+
+	[Fact]
 	public void A_driven_car_hit_100_times_explodes_and_ends_the_game()
 	{
 		var car = Enter_Car();

@@ -12,14 +12,17 @@ public class ScoreTable_Test : Game_Test
 	}
 
 	[Fact]
-	public void A_win_advances_and_saves_the_level_and_pays_the_bonus()
+	public void A_win_advances_and_saves_the_level_once_and_pays_the_bonus_as_a_record()
 	{
+		PlayerPrefs.SetInt("record", 400);
 		Show_Table(true);
 		Assert.Equal(2, Controller.level);
 		Assert.Equal(2, PlayerPrefs.GetInt("level"));
-		Assert.Equal(305400, Money_Controller.money);
-		Assert.Equal(305400, PlayerPrefs.GetInt("money"));
+		Assert.Equal(305000, Money_Controller.money);
+		Assert.Equal(305000, PlayerPrefs.GetInt("money"));
 		Assert.Equal("Level Bonus: $5000", Label("Level_Bonus"));
+		Assert.Equal("5000", Label("Record"));
+		Assert.Equal(5000, PlayerPrefs.GetInt("record"));
 	}
 
 	[Fact]

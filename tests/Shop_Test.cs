@@ -13,6 +13,7 @@ public class Shop_Test : Game_Test
 	public void Buying_a_locked_character_spends_and_saves_and_the_model_and_bars_follow()
 	{
 		Open_Shop();
+		Assert.NotNull(Camera.main);
 		Assert.Null(Find("Button_Buy"));
 		Run("tap Shop Right");
 		Assert.Equal("60000", Label("Price"));

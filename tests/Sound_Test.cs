@@ -4,16 +4,17 @@ using Xunit;
 public class Sound_Test : Game_Test
 {
 	[Fact]
-	public void The_saved_track_plays_and_a_new_choice_is_saved()
+	public void The_saved_track_plays_on_in_the_level_and_after_the_shop_and_a_new_choice_is_saved()
 	{
 		PlayerPrefs.SetInt("sound", 2);
 		Host.Start();
-		Run("wait 0.1");
-		var music = Get<AudioSource>("Sound_Controller");
+		Run("wait 2.5", "tap Canvas_MainMenu Shop", "wait 0.5", "tap Shop Close", "wait 0.1");
+		Assert.Equal("Level_01", Host.Scene);
+		var music = Get<AudioSource>("Controller");
 		Assert.Equal("track_02", music.clip.name);
 		Assert.True(music.isPlaying);
 		Sound_Controller.sound = 4;
-		Find("Sound_Controller").SendMessage("Sound_Update");
+		Find("Controller").SendMessage("Sound_Update");
 		Assert.Equal("track_04", music.clip.name);
 		Assert.Equal(4, PlayerPrefs.GetInt("sound"));
 	}

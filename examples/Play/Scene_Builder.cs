@@ -79,7 +79,15 @@ public static class Scene_Builder
 
 	public static void Boot()
 	{
-		Make("Controller").AddComponent<Controller>();
+		// The music sits on the Controller object, which Controller.Start keeps across loads.
+		var controller = Make("Controller");
+		controller.AddComponent<Controller>();
+		controller.AddComponent<AudioSource>();
+		var tracks = controller.AddComponent<Sound_Controller>();
+		tracks.audio_01 = Clip("track_01");
+		tracks.audio_02 = Clip("track_02");
+		tracks.audio_03 = Clip("track_03");
+		tracks.audio_04 = Clip("track_04");
 		var audio = Make("Audio_Controller");
 		audio.AddComponent<AudioSource>();
 		var sounds = audio.AddComponent<Audio_Controller>();
@@ -90,13 +98,6 @@ public static class Scene_Builder
 		Make("Ads").AddComponent<Ads_Network>();
 		Make("HeyZap").AddComponent<Ads_Network>();
 		Make("ChartBoost_Load").AddComponent<ChartBoost_Load>();
-		var music = Make("Sound_Controller");
-		music.AddComponent<AudioSource>();
-		var tracks = music.AddComponent<Sound_Controller>();
-		tracks.audio_01 = Clip("track_01");
-		tracks.audio_02 = Clip("track_02");
-		tracks.audio_03 = Clip("track_03");
-		tracks.audio_04 = Clip("track_04");
 	}
 
 	static GameObject Models(string name, Transform parent)
@@ -118,15 +119,15 @@ public static class Scene_Builder
 	{
 		var o = Make(win ? "ScoreTable_Win" : "ScoreTable_Lose");
 		Label("Result", o.transform, win ? "Mission complete" : "Mission failed");
+		// ScoreTable_Total pays a win and raises and saves the level, so ScoreTable's win stays off.
 		var table = o.AddComponent<ScoreTable>();
-		table.win = win;
+		table.win = false;
 		table.next = loading_start;
 		table.mainmenu = loading_mainmenu;
 		Label("Level_Bonus", o.transform).AddComponent<Level_Bonus>().win = win;
 		Label("Time_Left", o.transform).AddComponent<Time_Left_Controller>();
 		Label("Position", o.transform).AddComponent<Position>();
-		// Only ScoreTable advances the level on a win; ScoreTable_Total's win would advance it again.
-		Make("Total", o.transform).AddComponent<ScoreTable_Total>();
+		Make("Total", o.transform).AddComponent<ScoreTable_Total>().win = win;
 		Label("Record", o.transform).AddComponent<ScoreTable_Record>();
 		var buttons = Make("Canvas_ScoreTable", o.transform).AddComponent<Canvas_ScoreTable>();
 		buttons.next = loading_start;
@@ -315,7 +316,7 @@ public static class Scene_Builder
 		}
 
 		// The car to steal, facing the garage.
-		var car = Make("Car", null, 0, 0, 20);
+		var car = Sphere(Make("Car", null, 0, 0, 20), 2, true);
 		car.AddComponent<Car_Controller>();
 		Sphere(Make("Door", car.transform, -1.5f, 0, 0), 1.5f, true).AddComponent<Door>();
 		var target = Sphere(Make("Car_To_Steal", car.transform), 3, true);
@@ -334,7 +335,7 @@ public static class Scene_Builder
 		}
 
 		// The motorbike.
-		var moto = Make("Moto", null, 6, 0, 10);
+		var moto = Sphere(Make("Moto", null, 6, 0, 10), 1, true);
 		moto.AddComponent<Car_Controller>();
 		Sphere(Make("Door_Moto", moto.transform, -1, 0, 0), 1.5f, true).AddComponent<Door_Moto>();
 		var rider = Make("Moto_Rider", moto.transform);
@@ -359,6 +360,7 @@ public static class Scene_Builder
 
 	public static void Shop()
 	{
+		View("Camera_Shop", null, 0, 2, -6);
 		var shop = Make("Shop").AddComponent<global::Shop>();
 		Label("Price", null);
 		Label("button_right", null, ">");
