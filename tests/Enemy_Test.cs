@@ -3,14 +3,6 @@ using Xunit;
 
 public class Enemy_Test : Game_Test
 {
-	static GameObject First_Enemy() => Host_Find(o => o.GetComponent<Enemy>() != null);
-
-	static GameObject Host_Find(System.Func<GameObject, bool> match)
-	{
-		foreach (var o in Host.Objects) if (match(o)) return o;
-		return null;
-	}
-
 	[Fact]
 	public void Enemies_hit_100_times_die_drop_money_and_are_no_longer_counted()
 	{
@@ -31,7 +23,7 @@ public class Enemy_Test : Game_Test
 	public void Enemies_walk_to_the_player_only_between_14_and_60_units()
 	{
 		Play();
-		var enemy = First_Enemy().transform;
+		var enemy = Find("Enemy").transform;
 		Run("move -40 -1", "wait 2");
 		Assert.Equal(70, enemy.position.z, 1);
 		Run("move -40 20", "wait 10");
