@@ -74,7 +74,7 @@ public class Buttons : MonoBehaviour
 	public virtual void Turbo_Start()
 	{
 		turbo = true;
-		// Turbo also accelerates. Turbo_Stop clears accelerate even while the up arrow is held.
+		// Turbo also accelerates. Turbo_Stop keeps accelerate only while the up arrow is held.
 		accelerate = true;
 		GetComponent<AudioSource>().Play();
 	}
@@ -82,7 +82,7 @@ public class Buttons : MonoBehaviour
 	public virtual void Turbo_Stop()
 	{
 		turbo = false;
-		accelerate = false;
+		accelerate = Input.GetKey(KeyCode.UpArrow);
 		GetComponent<AudioSource>().Stop();
 	}
 

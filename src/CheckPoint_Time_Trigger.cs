@@ -13,7 +13,7 @@ public class CheckPoint_Time_Trigger : MonoBehaviour
 
 	public virtual void OnTriggerStay(Collider other)
 	{
-		if (other.transform.tag == "Player")
+		if (other.transform.tag == "Player" && enabled)
 		{
 			CheckPoint_Time();
 		}
@@ -22,10 +22,11 @@ public class CheckPoint_Time_Trigger : MonoBehaviour
 	public virtual void CheckPoint_Time()
 	{
 		// Each pickup adds 20 s to the shared countdown, spawns the effect there and removes the
-		// checkpoint.
+		// checkpoint. It is switched off at once, as the removal waits for the end of the frame.
 		Timer_Controller.time += 20;
 		GameObject obj = Instantiate(effect);
 		obj.transform.position = transform.position;
+		enabled = false;
 		Destroy(gameObject);
 	}
 

@@ -8,10 +8,12 @@ public class Garage : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		// The remaining count drops only while the mission is still open.
+		// The remaining count drops only while the mission is still open, and once a car: the car is
+		// untagged as it is counted.
 		if (other.transform.tag == "car_to_steal" && !Mission_Manager.mission_complete)
 		{
 			Mission_Manager.car_to_steal--;
+			other.transform.tag = "Untagged";
 		}
 	}
 

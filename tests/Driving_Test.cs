@@ -24,17 +24,20 @@ public class Driving_Test : Game_Test
 	}
 
 	[Fact]
-	public void Turbo_goes_faster_and_drains_its_fill_in_ten_seconds()
+	public void Turbo_goes_faster_and_drains_its_fill_in_ten_seconds_and_stopping_it_keeps_a_held_up_arrow()
 	{
 		var car = Enter_Car();
 		var z = car.position.z;
-		Run("tap Buttons Turbo_Start", "wait 1");
+		Run("hold UpArrow", "tap Buttons Turbo_Start", "wait 1");
 		Assert.InRange(car.position.z - z, 19.5f, 21);
 		Assert.Equal(0.9f, Buttons.turbo_fill, 1);
 		Run("wait 9.5");
 		Assert.Equal(0, Buttons.turbo_fill);
 		z = car.position.z;
 		Run("wait 1");
+		Assert.Equal(10, car.position.z - z, 0);
+		z = car.position.z;
+		Run("tap Buttons Turbo_Stop", "wait 1");
 		Assert.Equal(10, car.position.z - z, 0);
 	}
 

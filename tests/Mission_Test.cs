@@ -25,14 +25,16 @@ public class Mission_Test : Game_Test
 	}
 
 	[Fact]
-	public void Reaching_the_car_while_enemies_remain_steals_nothing()
+	public void Reaching_the_car_while_enemies_remain_steals_nothing_and_the_garage_counts_a_car_once()
 	{
 		Play();
 		Run("move -1.5 20");
 		Assert.False(Arrow.car_stolen);
-		Run("tap Enter_Exit_Car Enter", "hold UpArrow", "wait 5");
+		Run("tap Enter_Exit_Car Enter", "hold UpArrow", "wait 5", "release UpArrow");
 		Assert.False(Get<Garage>("Garage").garage_circle.activeSelf);
 		Assert.False(Mission_Manager.mission_complete);
+		Run("tap Buttons Brake_Start", "wait 2", "tap Buttons Brake_Stop", "hold UpArrow", "wait 2");
+		Assert.Equal(0, Mission_Manager.car_to_steal);
 	}
 
 	[Fact]

@@ -22,6 +22,7 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get; private set; }
 
+		public static bool GetKey(KeyCode key) => held.Contains(key);
 		public static bool GetKeyDown(KeyCode key) => down.Contains(key);
 		public static bool GetKeyUp(KeyCode key) => up.Contains(key);
 		public static bool GetKeyDown(string name) => GetKeyDown(Parse(name));
