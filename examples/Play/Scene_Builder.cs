@@ -103,7 +103,7 @@ public static class Scene_Builder
 	static GameObject Models(string name, Transform parent)
 	{
 		var o = Make(name, parent);
-		var models = o.AddComponent<bw>();
+		var models = o.AddComponent<Player_Object_Switch>();
 		models.player_01 = Make("Player_01", o.transform);
 		models.player_02 = Make("Player_02", o.transform);
 		models.player_03 = Make("Player_03", o.transform);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using UnityEngine.UI;
 
-public class bw : MonoBehaviour
+public class Player_Object_Switch : MonoBehaviour
 {
 	
 	public GameObject player_01;
