@@ -12,9 +12,8 @@ public class Aim : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		// The crosshair follows the shared Weapon.aim flag every frame.
-		if (Weapon.aim == reference)
+		if (Weapon.aim)
 		{
 			aim.SetActive(true);
 		}

@@ -28,8 +28,6 @@ public class Arrow : MonoBehaviour {
 	/// </summary>
 	public virtual IEnumerator Find_New_Target () {
 		
-		var isTrue = true;
-		
 		for (; ; )
 		{
 			if (Mission_Manager.enemies > 0)	target = GameObject.Find ("Enemy");
@@ -38,7 +36,7 @@ public class Arrow : MonoBehaviour {
 				
 				if (!car_stolen)	target = GameObject.Find ("Car_To_Steal");
 				
-				if (car_stolen == isTrue)	target = GameObject.Find ("Garage");
+				if (car_stolen)	target = GameObject.Find ("Garage");
 				
 			}
 	

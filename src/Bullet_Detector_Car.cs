@@ -32,7 +32,7 @@ public class Bullet_Detector_Car : MonoBehaviour
 			// Sparks appear only while the car is still alive.
 			if (!dead)
 			{
-				var clone_spark = (GameObject) Instantiate(spark);
+				var clone_spark = Instantiate(spark);
 				clone_spark.transform.position = transform.position;
 			}
 			if (life > 1)
@@ -54,12 +54,11 @@ public class Bullet_Detector_Car : MonoBehaviour
 
 	public virtual IEnumerator Dead()
 	{
-		var reference = true;
-		var explosion_clone = (GameObject) Instantiate(explosion);
+		var explosion_clone = Instantiate(explosion);
 		explosion_clone.transform.position = transform.position;
 		// Ends the game only for the car being driven. Clearing can_play first stops a second
 		// scoretable, and the parent must not be null.
-		if (transform.parent.name == "Car_Driving" && Controller.can_play == reference)
+		if (transform.parent.name == "Car_Driving" && Controller.can_play)
 		{
 			Controller.can_play = false;
 			yield return new WaitForSeconds(1f);

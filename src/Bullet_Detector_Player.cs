@@ -25,7 +25,7 @@ public class Bullet_Detector_Player : MonoBehaviour
 		{
 			if (!dead)
 			{
-				var clone_blood = (GameObject) Instantiate(blood_splat);
+				var clone_blood = Instantiate(blood_splat);
 				clone_blood.transform.position = transform.position;
 			}
 			// Hits lower life until it reaches 0. For example, from 3 the fourth hit kills.
@@ -47,10 +47,9 @@ public class Bullet_Detector_Player : MonoBehaviour
 
 	public virtual IEnumerator Dead()
 	{
-		var reference = true;
 		// This shares the can_play guard with the car detector and Collider_Front, so only the
 		// first death shows a scoretable.
-		if (Controller.can_play == reference)
+		if (Controller.can_play)
 		{
 			Controller.can_play = false;
 			yield return new WaitForSeconds(1f);

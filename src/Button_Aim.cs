@@ -39,9 +39,8 @@ public class Button_Aim : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		// Once play ends, aiming is forced off so the animator and camera go back to walking.
-		if (!Controller.can_play && Weapon.aim == reference)
+		if (!Controller.can_play && Weapon.aim)
 		{
 			Weapon.aim = false;
 			player.GetComponent<Animator>().SetBool("Aim", false);

@@ -64,47 +64,47 @@ public class Button_item_b : MonoBehaviour
 	{
 		// Stores this button's number as the item_b choice for the current player_object, 1 to 8.
 		// Other values change no choice but still save.
-		if (global::Shop.player_object == 1)
+		if (Shop.player_object == 1)
 		{
-			global::Shop.player_object_01_item_b = button;
+			Shop.player_object_01_item_b = button;
 		}
-		if (global::Shop.player_object == 2)
+		if (Shop.player_object == 2)
 		{
-			global::Shop.player_object_02_item_b = button;
+			Shop.player_object_02_item_b = button;
 		}
-		if (global::Shop.player_object == 3)
+		if (Shop.player_object == 3)
 		{
-			global::Shop.player_object_03_item_b = button;
+			Shop.player_object_03_item_b = button;
 		}
-		if (global::Shop.player_object == 4)
+		if (Shop.player_object == 4)
 		{
-			global::Shop.player_object_04_item_b = button;
+			Shop.player_object_04_item_b = button;
 		}
-		if (global::Shop.player_object == 5)
+		if (Shop.player_object == 5)
 		{
-			global::Shop.player_object_05_item_b = button;
+			Shop.player_object_05_item_b = button;
 		}
-		if (global::Shop.player_object == 6)
+		if (Shop.player_object == 6)
 		{
-			global::Shop.player_object_06_item_b = button;
+			Shop.player_object_06_item_b = button;
 		}
-		if (global::Shop.player_object == 7)
+		if (Shop.player_object == 7)
 		{
-			global::Shop.player_object_07_item_b = button;
+			Shop.player_object_07_item_b = button;
 		}
-		if (global::Shop.player_object == 8)
+		if (Shop.player_object == 8)
 		{
-			global::Shop.player_object_08_item_b = button;
+			Shop.player_object_08_item_b = button;
 		}
 		// All eight choices are saved every time, so the prefs match the Shop statics.
-		PlayerPrefs.SetInt("player_object_01_item_b", global::Shop.player_object_01_item_b);
-		PlayerPrefs.SetInt("player_object_02_item_b", global::Shop.player_object_02_item_b);
-		PlayerPrefs.SetInt("player_object_03_item_b", global::Shop.player_object_03_item_b);
-		PlayerPrefs.SetInt("player_object_04_item_b", global::Shop.player_object_04_item_b);
-		PlayerPrefs.SetInt("player_object_05_item_b", global::Shop.player_object_05_item_b);
-		PlayerPrefs.SetInt("player_object_06_item_b", global::Shop.player_object_06_item_b);
-		PlayerPrefs.SetInt("player_object_07_item_b", global::Shop.player_object_07_item_b);
-		PlayerPrefs.SetInt("player_object_08_item_b", global::Shop.player_object_08_item_b);
+		PlayerPrefs.SetInt("player_object_01_item_b", Shop.player_object_01_item_b);
+		PlayerPrefs.SetInt("player_object_02_item_b", Shop.player_object_02_item_b);
+		PlayerPrefs.SetInt("player_object_03_item_b", Shop.player_object_03_item_b);
+		PlayerPrefs.SetInt("player_object_04_item_b", Shop.player_object_04_item_b);
+		PlayerPrefs.SetInt("player_object_05_item_b", Shop.player_object_05_item_b);
+		PlayerPrefs.SetInt("player_object_06_item_b", Shop.player_object_06_item_b);
+		PlayerPrefs.SetInt("player_object_07_item_b", Shop.player_object_07_item_b);
+		PlayerPrefs.SetInt("player_object_08_item_b", Shop.player_object_08_item_b);
 		// The paint sound plays after saving.
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Paint", SendMessageOptions.DontRequireReceiver);
 	}

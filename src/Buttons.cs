@@ -88,7 +88,6 @@ public class Buttons : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		// The arrow keys call the same handlers as the touch buttons.
 		if (Input.GetKeyDown(KeyCode.UpArrow))
 		{
@@ -114,7 +113,7 @@ public class Buttons : MonoBehaviour
 		{
 			Turn_Left_Stop();
 		}
-		if (turbo == reference)
+		if (turbo)
 		{
 			if (!(turbo_fill <= 0))
 			{

@@ -9,9 +9,8 @@ public class Camera_Human_Manager : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		// Exactly one camera is active each frame, chosen by the shared aim flag.
-		if (Weapon.aim == reference)
+		if (Weapon.aim)
 		{
 			camera_run.SetActive(false);
 			camera_aim.SetActive(true);

@@ -10,13 +10,12 @@ public class Collider_Front : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider other)
 	{
-		var reference = true;
 		if (other.transform.tag == "Player")
 		{
 			// Dead is sent on every player contact, but only the contact that clears can_play
 			// schedules the scoretable.
 			other.transform.SendMessage("Dead", SendMessageOptions.DontRequireReceiver);
-			if (Controller.can_play == reference)
+			if (Controller.can_play)
 			{
 				Controller.can_play = false;
 				StartCoroutine(Player_Dead());

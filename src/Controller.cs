@@ -12,7 +12,7 @@ public class Controller : MonoBehaviour {
 		Screen.SetResolution(854,480,true);
 		DontDestroyOnLoad (transform.gameObject);
 		
-		Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		GetInt();
 		

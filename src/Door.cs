@@ -30,8 +30,6 @@ public class Door : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerStay (Collider other) {
-		var isTrue = true;
-		
 		if (other.transform.tag == "Player")
 		{
 			if (player == null)	player = GameObject.Find ("Player_Human");
@@ -39,7 +37,7 @@ public class Door : MonoBehaviour {
 			show_button_enter_car = true;
 			transform.parent.name = "Car_On";
 			
-			if (can_enter_car == isTrue && transform.parent.name == "Car_On")
+			if (can_enter_car && transform.parent.name == "Car_On")
 			{
 				player.transform.parent = transform.root;
 				player.transform.position = transform.root.transform.position;
@@ -79,15 +77,9 @@ public class Door : MonoBehaviour {
 		
 		// The player is still a child of the car root here. It goes 0.6 left and 1 below the
 		// door's local position, and is unparented only afterwards.
-		var x = transform.localPosition.x - 0.6f;
-		
 		var pos = player.transform.localPosition;
-		pos.x = x;
-		player.transform.localPosition = pos;
-		var y = (transform.localPosition.y - 1);
-		
-		pos = player.transform.localPosition;
-		pos.y = y;
+		pos.x = transform.localPosition.x - 0.6f;
+		pos.y = transform.localPosition.y - 1;
 		player.transform.localPosition = pos;
 		
 		player.transform.parent = null;

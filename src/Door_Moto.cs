@@ -23,14 +23,12 @@ public class Door_Moto : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerStay (Collider other) {
-		var isTrue = true;
-		
 		if (other.transform.tag == "Player")
 		{
 			show_button_enter_car = true;
 			transform.parent.name = "Moto_On";
 			
-			if (can_enter_car == isTrue && transform.parent.name == "Moto_On")
+			if (can_enter_car && transform.parent.name == "Moto_On")
 			{
 				player.transform.parent = transform.root;
 				player.gameObject.SetActive(false);

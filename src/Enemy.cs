@@ -46,13 +46,12 @@ public class Enemy : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		if (!dead && !car_hit)
 		{
 			transform.LookAt(player);
 			// Moves only while more than 14 and less than 60 units away. The first distance sample
 			// runs inside Start, so the initial 80 is replaced before the first Update.
-			if (can_move == reference && !car_hit && !(distance <= 14f) && !(distance >= 60f))
+			if (can_move && !car_hit && !(distance <= 14f) && !(distance >= 60f))
 			{
 				transform.Translate(Vector3.forward * 4f * Time.deltaTime);
 			}
@@ -91,7 +90,7 @@ public class Enemy : MonoBehaviour
 		can_move = false;
 		anim.SetBool("Dead", true);
 		Mission_Manager.enemies--;
-		var money_01 = (GameObject) Instantiate(money);
+		var money_01 = Instantiate(money);
 		money_01.transform.position = transform.position;
 	}
 

@@ -7,9 +7,7 @@ public class Enter_Exit_Car : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		var isTrue = true;
-		
-		if (Door.show_button_enter_car == isTrue || Door_Moto.show_button_enter_car == isTrue)	button.SetActive(true);
+		if (Door.show_button_enter_car || Door_Moto.show_button_enter_car)	button.SetActive(true);
 		else	button.SetActive(false);
 	}
 	

@@ -19,9 +19,8 @@ public class Garage : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		// The garage circle is shown only while Arrow.car_stolen is true.
-		if (Arrow.car_stolen == reference)
+		if (Arrow.car_stolen)
 		{
 			garage_circle.SetActive(true);
 		}

@@ -11,13 +11,12 @@ public class Level_Controller : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		GetComponent<Text>().text = Controller.level.ToString("f0");
 		// Once play starts, the whole root object is removed, so the level number shows only
 		// before the race.
-		if (Controller.can_play == flag)
+		if (Controller.can_play)
 		{
-			UnityEngine.Object.Destroy(transform.root.gameObject);
+			Destroy(transform.root.gameObject);
 		}
 	}
 

@@ -15,9 +15,8 @@ public class Life_Controller : MonoBehaviour
 	public virtual void Update()
 	{
 		// Bar width follows life: 10 gives scale 1 and 5 gives 0.5.
-		float x = life / 10;
 		Vector3 vector = transform.localScale;
-		vector.x = x;
+		vector.x = life / 10;
 		transform.localScale = vector;
 	}
 

@@ -13,9 +13,8 @@ public class Loading : MonoBehaviour {
 	/// </summary>
 	public IEnumerator Start () {	
 
-		 var x = true;
 		 yield return new WaitForSeconds (0.2f);
-		if (start == x) {
+		if (start) {
 		// Controller.level must be 1 to 10; any other value loads no scene.
 		if (Controller.level==1) {Application.LoadLevel("Level_01");}
 		if (Controller.level==2) {Application.LoadLevel("Level_02");}
@@ -31,7 +30,7 @@ public class Loading : MonoBehaviour {
 
 		// The flags are checked independently, so more than one true flag can start more than one
 		// load.
-		if (restart==x) {
+		if (restart) {
 		 yield return new WaitForSeconds (0.2f);
 		 // Find returns null if no active object is named "Ads", which would throw here.
 		 // DontRequireReceiver only covers a missing Show method.
@@ -51,7 +50,7 @@ public class Loading : MonoBehaviour {
 
 		}
 
-		if (mainmenu==x) {
+		if (mainmenu) {
 		yield return new WaitForSeconds (0.2f);
 		GameObject.Find ("Ads").SendMessage ("Show",SendMessageOptions.DontRequireReceiver);
 		yield return new WaitForSeconds (2.0f);

@@ -18,9 +18,8 @@ public class Mission : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// showed_mission makes the intro run only once.
-		if (Controller.can_play == flag && !showed_mission)
+		if (Controller.can_play && !showed_mission)
 		{
 			showed_mission = true;
 			StartCoroutine(Show_Mission());

@@ -15,11 +15,9 @@ public class Mission_Manager : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		var isTrue = true;
-		
 		// Runs once when no enemies or target cars remain. Clearing can_play and setting
 		// mission_complete stops it from repeating.
-		if (enemies <= 0 && car_to_steal <= 0 && !mission_complete && Controller.can_play == isTrue)
+		if (enemies <= 0 && car_to_steal <= 0 && !mission_complete && Controller.can_play)
 		{
 			Controller.can_play = false;
 			mission_complete = true;

@@ -20,9 +20,8 @@ public class Money_Trigger : MonoBehaviour
 	public virtual void Update()
 	{
 		// Spins at 100 degrees per second around Y.
-		float eulerY = transform.eulerAngles.y + (100f) * Time.deltaTime;
 		Vector3 euler = transform.eulerAngles;
-		euler.y = eulerY;
+		euler.y = transform.eulerAngles.y + 100f * Time.deltaTime;
 		transform.eulerAngles = euler;
 	}
 

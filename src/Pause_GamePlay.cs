@@ -8,10 +8,9 @@ public class Pause_GamePlay : MonoBehaviour
 
 	public virtual void Pause()
 	{
-		bool flag = true;
 		// Pausing works only during play and never twice. Clearing can_play also halts the
 		// countdown and the progress updates.
-		if (!Controller.paused && Controller.can_play == flag)
+		if (!Controller.paused && Controller.can_play)
 		{
 			Time.timeScale = 0;
 			Controller.paused = true;

@@ -31,8 +31,7 @@ public class Position_Controller : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (started == flag)
+		if (started)
 		{
 			// Objects are found by name once and then reused.
 			if (player == null)

@@ -39,19 +39,17 @@ public class Progress_Bar_Player : MonoBehaviour
 
 	public virtual IEnumerator Progress_Bar()
 	{
-		bool flag = true;
 		for (; ; )
 		{
 			yield return new WaitForSeconds(0.1f);
 			speed = player.GetComponent<CharacterController>().velocity.z;
-			if (Controller.can_play == flag)
+			if (Controller.can_play)
 			{
 				// The marker advances only while x is below 156.
 				if (!(GetComponent<RectTransform>().localPosition.x >= 156))
 				{
-					float x = GetComponent<RectTransform>().localPosition.x + speed / level_length;
 					Vector3 vector = GetComponent<RectTransform>().localPosition;
-					vector.x = x;
+					vector.x = GetComponent<RectTransform>().localPosition.x + speed / level_length;
 					GetComponent<RectTransform>().localPosition = vector;
 				}
 			}
@@ -60,9 +58,8 @@ public class Progress_Bar_Player : MonoBehaviour
 			{
 				created = true;
 				GameObject checkpoint_obj = Instantiate(checkpoint);
-				float z = player.transform.position.z + 200;
 				Vector3 position = checkpoint_obj.transform.position;
-				position.z = z;
+				position.z = player.transform.position.z + 200;
 				checkpoint_obj.transform.position = position;
 			}
 		}

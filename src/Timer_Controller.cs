@@ -32,11 +32,10 @@ public class Timer_Controller : MonoBehaviour
 
 	public virtual IEnumerator Time_Start()
 	{
-		bool flag = true;
 		for (; ; )
 		{
 			yield return new WaitForSeconds(0.1f);
-			if (Controller.can_play == flag)
+			if (Controller.can_play)
 			{
 				// While play is on, time drops 0.1 per 0.1 s tick. timesup makes TimesUp fire only
 				// once.
@@ -55,9 +54,8 @@ public class Timer_Controller : MonoBehaviour
 
 	public virtual void TimesUp()
 	{
-		bool flag = true;
 		// The score table appears only if play was still on.
-		if (Controller.can_play == flag)
+		if (Controller.can_play)
 		{
 			Controller.can_play = false;
 			Instantiate(scoretable);

@@ -14,14 +14,13 @@ public class Timer_Warning : MonoBehaviour
 
 	public virtual IEnumerator Start_Blink()
 	{
-		bool flag = true;
 		for (; ; )
 		{
 			yield return new WaitForSeconds(0.3f);
 			// Below 10 s, the image toggles every 0.3 s. At 10 s or more, it stays hidden.
 			if (!(Timer_Controller.time >= 10))
 			{
-				if (GetComponent<RawImage>().enabled == flag)
+				if (GetComponent<RawImage>().enabled)
 				{
 					GetComponent<RawImage>().enabled = false;
 				}

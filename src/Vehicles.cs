@@ -16,7 +16,7 @@ public class Vehicles : MonoBehaviour
 	{
 		// Random.Range excludes its upper bound, so object_qty must be between 1 and the array
 		// length.
-		var vehicle = (GameObject) Instantiate(@object[Random.Range(0, object_qty)]);
+		var vehicle = Instantiate(@object[Random.Range(0, object_qty)]);
 		vehicle.transform.position = transform.position;
 		vehicle.transform.rotation = transform.rotation;
 		vehicle.transform.parent = transform;

@@ -39,29 +39,28 @@ public class Weapon : MonoBehaviour
 
 	public virtual void Update()
 	{
-		var reference = true;
 		// can_shoot is cleared before firing and set again 0.14 s after a shot, giving about seven
 		// shots per second. When play has ended it stays false, so firing stops.
-		if (aim == reference && can_shoot == reference)
+		if (aim && can_shoot)
 		{
 			can_shoot = false;
-			if (Controller.can_play == reference)
+			if (Controller.can_play)
 			{
 				StartCoroutine(Shoot());
 			}
 		}
-		if (aim == reference)
+		if (aim)
 		{
 			// The loop sound restarts only while not reloading, so it stays silent during the
 			// reload clip.
-			if (!sound.GetComponent<AudioSource>().isPlaying && reloaded == reference)
+			if (!sound.GetComponent<AudioSource>().isPlaying && reloaded)
 			{
 				sound.GetComponent<AudioSource>().Play();
 			}
 		}
 		else
 		{
-			if (sound.GetComponent<AudioSource>().isPlaying == reference)
+			if (sound.GetComponent<AudioSource>().isPlaying)
 			{
 				sound.GetComponent<AudioSource>().Stop();
 			}
@@ -74,7 +73,7 @@ public class Weapon : MonoBehaviour
 		if (bullets > 0)
 		{
 			bullets--;
-			var bullet_obj_01 = (GameObject) Instantiate(bullet);
+			var bullet_obj_01 = Instantiate(bullet);
 			bullet_obj_01.transform.position = transform.position;
 			bullet_obj_01.transform.rotation = transform.rotation;
 			flare.SetActive(true);

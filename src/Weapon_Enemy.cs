@@ -69,14 +69,13 @@ public class Weapon_Enemy : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator Shoot()
 	{
-		var reference = true;
 		while (true)
 		{
-			if (can_shoot == reference && distance_good_to_shoot == reference && bullets > 0)
+			if (can_shoot && distance_good_to_shoot && bullets > 0)
 			{
 				bullets--;
 				sound.GetComponent<AudioSource>().Play();
-				var bullet_obj_01 = (GameObject) Instantiate(bullet);
+				var bullet_obj_01 = Instantiate(bullet);
 				bullet_obj_01.transform.position = transform.position;
 				bullet_obj_01.transform.rotation = transform.rotation;
 				flare.SetActive(true);
