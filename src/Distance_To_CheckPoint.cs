@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -33,7 +32,7 @@ public class Distance_To_CheckPoint : MonoBehaviour
 		{
 			yield return new WaitForSeconds(0.2f);
 			distance = Vector3.Distance(player.transform.position, checkpoint.transform.position);
-			GetComponent<Text>().text = RuntimeServices.op_Addition(distance.ToString("f0"), "m");
+			GetComponent<Text>().text = distance.ToString("f0") + "m";
 		}
 	}
 

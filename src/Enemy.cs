@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang;
 
 /// <summary>
 /// Walks towards the player and animates from the sampled distance, and leaves money when it dies.

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -17,7 +16,7 @@ public class Money_Controller : MonoBehaviour
 	{
 		// Redrawn every frame, so a change to the shared money shows at once, e.g. 300000 gives
 		// "$300000".
-		GetComponent<Text>().text = RuntimeServices.op_Addition("$", money.ToString());
+		GetComponent<Text>().text = "$" + money.ToString();
 	}
 
 	public virtual void Main()
