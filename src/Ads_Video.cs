@@ -6,10 +6,6 @@ using System.Collections.Generic;
 public class Ads_Video : MonoBehaviour
 {
 
-	public Ads_Video()
-	{
-	}
-
 	/// <summary>
 	/// Static, so the count persists across scenes. Values 1–3 allow a video, so three rewards per
 	/// session, and at 4 the panel removes itself.
@@ -44,10 +40,6 @@ public class Ads_Video : MonoBehaviour
 		{
 			Destroy(gameObject.transform.parent.gameObject);
 		}
-	}
-
-	public void Main()
-	{
 	}
 
 }

@@ -23,8 +23,4 @@ public class Aim : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -26,8 +26,4 @@ public class Bullet : MonoBehaviour
 		transform.Translate(0f, 0f, speed * Time.deltaTime);
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -66,8 +66,4 @@ public class Bullet_Detector_Car : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -10,10 +10,6 @@ public class Bullet_Detector_Player : MonoBehaviour
 	public bool dead;
 	public GameObject scoretable;
 
-	public Bullet_Detector_Player()
-	{
-	}
-
 	public virtual void Start()
 	{
 		dead = false;
@@ -55,10 +51,6 @@ public class Bullet_Detector_Player : MonoBehaviour
 			yield return new WaitForSeconds(1f);
 			Instantiate(scoretable);
 		}
-	}
-
-	public void Main()
-	{
 	}
 
 }

@@ -4,18 +4,10 @@ using UnityEngine;
 public class Bullets_Controller : MonoBehaviour
 {
 
-	public Bullets_Controller()
-	{
-	}
-
 	public virtual void Update()
 	{
 		// Shows the shared magazine count as a whole number every frame.
 		GetComponent<UnityEngine.UI.Text>().text = Weapon.bullets.ToString("f0");
-	}
-
-	public void Main()
-	{
 	}
 
 }

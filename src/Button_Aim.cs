@@ -6,10 +6,6 @@ public class Button_Aim : MonoBehaviour
 
 	public GameObject player;
 
-	public Button_Aim()
-	{
-	}
-
 	public virtual void Start()
 	{
 		player = GameObject.Find("Player_Object");
@@ -47,10 +43,6 @@ public class Button_Aim : MonoBehaviour
 			GameObject.Find("Player_Human").SendMessage("Aim_End", SendMessageOptions.DontRequireReceiver);
 			GameObject.Find("Cameras_Canvas_Manager").SendMessage("Walking", SendMessageOptions.DontRequireReceiver);
 		}
-	}
-
-	public void Main()
-	{
 	}
 
 }

@@ -144,8 +144,4 @@ public class Button_Locker_item_b : MonoBehaviour
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Cant", SendMessageOptions.DontRequireReceiver);
 		GameObject.Find("Shop").SendMessage("Shop", SendMessageOptions.DontRequireReceiver);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -6,13 +6,4 @@ using UnityEngine;
 [System.Serializable]
 public class Button_Turbo : MonoBehaviour
 {
-
-	public Button_Turbo()
-	{
-	}
-
-	public void Main()
-	{
-	}
-
 }

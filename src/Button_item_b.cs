@@ -107,8 +107,4 @@ public class Button_item_b : MonoBehaviour
 		// The paint sound plays after saving.
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Paint", SendMessageOptions.DontRequireReceiver);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

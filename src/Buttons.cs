@@ -15,10 +15,6 @@ public class Buttons : MonoBehaviour
 	public GameObject fill;
 	public GameObject button_shoot;
 
-	public Buttons()
-	{
-	}
-
 	public static float turbo_fill = 1f;
 
 	public virtual void Start()
@@ -138,10 +134,6 @@ public class Buttons : MonoBehaviour
 		{
 			turbo_fill = 1f;
 		}
-	}
-
-	public void Main()
-	{
 	}
 
 }

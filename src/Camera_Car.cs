@@ -15,8 +15,4 @@ public class Camera_Car : MonoBehaviour
 		GetComponent<SmoothFollow>().target = target;
 	}
 
-	public void Main()
-	{
-	}
-
 }

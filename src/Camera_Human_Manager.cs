@@ -22,8 +22,4 @@ public class Camera_Human_Manager : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

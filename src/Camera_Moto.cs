@@ -12,8 +12,4 @@ public class Camera_Moto : MonoBehaviour
 		GetComponent<SmoothFollow>().target = GameObject.Find("Moto_Driving").transform;
 	}
 
-	public void Main()
-	{
-	}
-
 }

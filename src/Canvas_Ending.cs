@@ -4,10 +4,6 @@ using UnityEngine;
 public class Canvas_Ending : MonoBehaviour
 {
 
-	public Canvas_Ending()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// The level is set to 1 before saving, so both the saved level and the scene MainMenu
@@ -72,10 +68,6 @@ public class Canvas_Ending : MonoBehaviour
 	public virtual void Ranking()
 	{
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
-	}
-
-	public void Main()
-	{
 	}
 
 }

@@ -4,10 +4,6 @@ using UnityEngine;
 public class Canvas_FullVersion : MonoBehaviour
 {
 
-	public Canvas_FullVersion()
-	{
-	}
-
 	public virtual void Download()
 	{
 		GameObject.Find("Audio_Controller").SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
@@ -19,10 +15,6 @@ public class Canvas_FullVersion : MonoBehaviour
 	public virtual void Close()
 	{
 		Destroy(gameObject);
-	}
-
-	public void Main()
-	{
 	}
 
 }

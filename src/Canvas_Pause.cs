@@ -65,8 +65,4 @@ public class Canvas_Pause : MonoBehaviour
 		}
 		Destroy(gameObject);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

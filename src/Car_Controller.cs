@@ -65,8 +65,4 @@ public class Car_Controller : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

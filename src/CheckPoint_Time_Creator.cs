@@ -15,8 +15,4 @@ public class CheckPoint_Time_Creator : MonoBehaviour
 			obj.transform.position = transform.position;
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

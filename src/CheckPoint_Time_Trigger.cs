@@ -29,8 +29,4 @@ public class CheckPoint_Time_Trigger : MonoBehaviour
 		enabled = false;
 		Destroy(gameObject);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

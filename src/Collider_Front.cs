@@ -29,8 +29,4 @@ public class Collider_Front : MonoBehaviour
 		Instantiate(scoretable);
 	}
 
-	public void Main()
-	{
-	}
-
 }

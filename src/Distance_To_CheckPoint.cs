@@ -35,8 +35,4 @@ public class Distance_To_CheckPoint : MonoBehaviour
 			GetComponent<Text>().text = distance.ToString("f0") + "m";
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

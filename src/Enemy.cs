@@ -106,8 +106,4 @@ public class Enemy : MonoBehaviour
 		car_hit = false;
 	}
 
-	public void Main()
-	{
-	}
-
 }

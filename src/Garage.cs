@@ -30,8 +30,4 @@ public class Garage : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -19,8 +19,4 @@ public class Level_Controller : MonoBehaviour
 			Destroy(transform.root.gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

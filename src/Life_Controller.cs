@@ -19,8 +19,4 @@ public class Life_Controller : MonoBehaviour
 		vector.x = life / 10;
 		transform.localScale = vector;
 	}
-
-	public virtual void Main()
-	{
-	}
 }

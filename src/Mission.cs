@@ -41,8 +41,4 @@ public class Mission : MonoBehaviour
 		yield return new WaitForSeconds(4f);
 		Destroy(gameObject);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -21,8 +21,4 @@ public class Mission_Arrow_Car_To_Steal : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

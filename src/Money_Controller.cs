@@ -18,8 +18,4 @@ public class Money_Controller : MonoBehaviour
 		// "$300000".
 		GetComponent<Text>().text = "$" + money.ToString();
 	}
-
-	public virtual void Main()
-	{
-	}
 }

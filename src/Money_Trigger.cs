@@ -25,8 +25,4 @@ public class Money_Trigger : MonoBehaviour
 		transform.eulerAngles = euler;
 	}
 
-	public void Main()
-	{
-	}
-
 }

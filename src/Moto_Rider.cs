@@ -21,8 +21,4 @@ public class Moto_Rider : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -20,8 +20,4 @@ public class ObjectSpin : MonoBehaviour
 		transform.Rotate(DegreesX * Time.deltaTime, DegreesY * Time.deltaTime, DegreesZ * Time.deltaTime);
 	}
 
-	public void Main()
-	{
-	}
-
 }

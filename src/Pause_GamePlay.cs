@@ -26,8 +26,4 @@ public class Pause_GamePlay : MonoBehaviour
 			Pause();
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -62,8 +62,4 @@ public class Position_Controller : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

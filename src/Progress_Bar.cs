@@ -28,8 +28,4 @@ public class Progress_Bar : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -64,8 +64,4 @@ public class Progress_Bar_Player : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

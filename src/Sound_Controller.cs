@@ -52,8 +52,4 @@ public class Sound_Controller : MonoBehaviour
 		GetComponent<AudioSource>().Play();
 		PlayerPrefs.SetInt("sound", sound);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -19,8 +19,4 @@ public class Time_Left_Controller : MonoBehaviour
 	{
 		GetComponent<Text>().text = time_left.ToString("f0");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

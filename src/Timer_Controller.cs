@@ -71,8 +71,4 @@ public class Timer_Controller : MonoBehaviour
 		}
 		GetComponent<Text>().text = time.ToString("f0");
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -35,8 +35,4 @@ public class Timer_Warning : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -15,8 +15,4 @@ public class Tutorial : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

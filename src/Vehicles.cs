@@ -22,8 +22,4 @@ public class Vehicles : MonoBehaviour
 		vehicle.transform.parent = transform;
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -14,8 +14,4 @@ public class Vehicles_Wheels : MonoBehaviour
 		transform.Rotate(800 * Time.deltaTime, 0f, 0f);
 	}
 
-	public void Main()
-	{
-	}
-
 }

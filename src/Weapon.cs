@@ -115,8 +115,4 @@ public class Weapon : MonoBehaviour
 		aim = false;
 	}
 
-	public void Main()
-	{
-	}
-
 }

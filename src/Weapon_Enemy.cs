@@ -85,8 +85,4 @@ public class Weapon_Enemy : MonoBehaviour
 		}
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -24,8 +24,4 @@ public class rotateThis : MonoBehaviour
 		transform.Rotate(new Vector3(rotationSpeedX,rotationSpeedY,rotationSpeedZ) * Time.deltaTime);
 	}
 
-	public void Main()
-	{
-	}
-
 }

@@ -17,8 +17,4 @@ public class scaleThisTimed : MonoBehaviour
 	{
 	}
 
-	public void Main()
-	{
-	}
-
 }
