@@ -35,7 +35,8 @@ public class Shop : MonoBehaviour
 	public int player_object_08_price = 200000;
 	
 	/// <summary>
-	/// The shown code never reads or writes the item_b and item_c flags.
+	/// Shop never reads or writes these flags; Button_item_b sets and saves the item_b ones, and the
+	/// item_c ones are not used.
 	/// </summary>
 	public static int player_object_02_item_b;
 	public static int player_object_03_item_b;
